@@ -41,6 +41,8 @@ public class FlatCar_HingeJoint_Break_Script : MonoBehaviour
         if (!(transform.eulerAngles.z <= 30.0f))
             if (!(transform.eulerAngles.z >= 330.0f))
             {
+                Destroy(GetComponent<HingeJoint>());
+                Destroy(this);
             }
     }
 
