@@ -1,4 +1,4 @@
-// The start: does the engine's part, sending Start, then Update each frame.
+// The start, doing the engine's part: Start, then FixedUpdate and Update each frame.
 using System;
 using System.Linq;
 using UnityEngine;
@@ -17,9 +17,9 @@ hingeCar.AddComponent<FlatCar_HingeJoint_Break_Script>();
 GameObject[] objects = { wheel, train, springCar, hingeCar };
 foreach (var car in objects[2..])
     car.transform.Rotate(0, 0, float.Parse(args[1]));
-for (var frame = -1; frame < int.Parse(args[2]); frame++)
+for (var step = -1; step < 2 * int.Parse(args[2]); step++)
     foreach (var component in objects.SelectMany(o => o.components.ToArray()))
-        component.GetType().GetMethod(frame < 0 ? "Start" : "Update")?.Invoke(component, null);
+        component.GetType().GetMethod(step < 0 ? "Start" : step % 2 > 0 ? "Update" : "FixedUpdate")?.Invoke(component, null);
 Console.WriteLine($"wheel {wheel.transform.eulerAngles.z} torque {body.torque.x} cap {body.maxAngularVelocity} "
     + $"ignored {Physics.ignored[0, 8]} spring {springCar.components.OfType<Joint>().Any()} "
     + $"hinge {hingeCar.components.OfType<Joint>().Any()}");

@@ -90,7 +90,7 @@ public class Train_Move_Script : MonoBehaviour
         Physics.IgnoreLayerCollision(8, 8, false);
     }
 
-    public virtual void Update()
+    public virtual void FixedUpdate()
     {
         if (Flag)
             GetComponent<Rigidbody>().AddRelativeTorque(Input.GetAxis("Vertical") * 300, 0, 0);

@@ -1,4 +1,4 @@
-// Plain stand-in for the Unity engine: only what src/ and example/ call.
+// Plain stand-in for the Unity engine.
 using System.Collections.Generic;
 using System.Linq;
 
