@@ -38,12 +38,11 @@ public class FlatCar_HingeJoint_Break_Script : MonoBehaviour
 {
     public virtual void Update()
     {
-        if (!(transform.eulerAngles.z <= 30.0f))
-            if (!(transform.eulerAngles.z >= 330.0f))
-            {
-                Destroy(GetComponent<HingeJoint>());
-                Destroy(this);
-            }
+        if (transform.eulerAngles.z > 30 && transform.eulerAngles.z < 330)
+        {
+            Destroy(GetComponent<HingeJoint>());
+            Destroy(this);
+        }
     }
 
     public virtual void Main()
@@ -62,13 +61,12 @@ public class FlatCar_SpringJoint_Break_Script : MonoBehaviour
     {
         // eulerAngles.z reads 0 to 360, so this passes only between 30 and 330: a tilt past 30
         // degrees either way (−40 reads as 320).
-        if (!(transform.eulerAngles.z <= 30.0f))
-            if (!(transform.eulerAngles.z >= 330.0f))
-            {
-                Destroy(joint);
-                // Removing this script stops it destroying the joint again on later frames.
-                Destroy(this);
-            }
+        if (transform.eulerAngles.z > 30 && transform.eulerAngles.z < 330)
+        {
+            Destroy(joint);
+            // Removing this script stops it destroying the joint again on later frames.
+            Destroy(this);
+        }
     }
 
     public virtual void Main()
