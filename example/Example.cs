@@ -17,9 +17,10 @@ hingeCar.AddComponent<FlatCar_HingeJoint_Break_Script>();
 GameObject[] objects = { wheel, train, springCar, hingeCar };
 foreach (var car in objects[2..])
     car.transform.Rotate(0, 0, float.Parse(args[1]));
-for (var step = -1; step < 2 * int.Parse(args[2]); step++)
-    foreach (var component in objects.SelectMany(o => o.components.ToArray()))
-        component.GetType().GetMethod(step < 0 ? "Start" : step % 2 > 0 ? "Update" : "FixedUpdate")?.Invoke(component, null);
+for (var frame = -1; frame < int.Parse(args[2]); frame++)
+    foreach (var message in frame < 0 ? new[] { "Start" } : new[] { "FixedUpdate", "Update" })
+        foreach (var component in objects.SelectMany(o => o.components.ToArray()))
+            component.GetType().GetMethod(message)?.Invoke(component, null);
 Console.WriteLine($"wheel {wheel.transform.eulerAngles.z} torque {body.torque.x} cap {body.maxAngularVelocity} "
     + $"ignored {Physics.ignored[0, 8]} spring {springCar.components.OfType<Joint>().Any()} "
     + $"hinge {hingeCar.components.OfType<Joint>().Any()}");
